@@ -91,9 +91,7 @@ namespace CommonLibrary
             // LoadXml throws XmlException on malformed input, and Doc has already been cleared by
             // then.
             Doc.LoadXml(xmlstring);
-            // FirstChild is the first top-level node, which can be an XML declaration or comment
-            // rather than the root element.
-            return Doc.FirstChild;
+            return Doc.DocumentElement;
         }
 
         /// <summary>

@@ -34,12 +34,10 @@ namespace CommonLibrary
             {
                 return _Exception;
             }
-            // Setting null throws when a listener is attached, because value.Message is read
-            // without a check.
             set
             {
                 _Exception = value;
-                if (showException != null)
+                if (showException != null && value != null)
                 {
                     showException(value.Message);
                 }
