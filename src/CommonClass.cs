@@ -2,7 +2,6 @@ namespace CommonLibrary
 {
     using System;
     using System.Data;
-    using System.Runtime.CompilerServices;
     using System.Text.RegularExpressions;
     using System.Xml;
 
