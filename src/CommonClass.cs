@@ -17,12 +17,11 @@ namespace CommonLibrary
 
         public static void AddNodeAttribute(XmlNode node, string AttributeName, string AttributeValue)
         {
-            XmlDocument ownerDocument = node.OwnerDocument;
             // Adds the attribute only when it is missing, so repeated calls overwrite the existing
             // value instead of adding duplicates.
             if (node.Attributes[AttributeName] == null)
             {
-                node.Attributes.Append(ownerDocument.CreateAttribute(AttributeName));
+                node.Attributes.Append(node.OwnerDocument.CreateAttribute(AttributeName));
             }
             node.Attributes[AttributeName].Value = AttributeValue;
         }
@@ -72,8 +71,7 @@ namespace CommonLibrary
                 // element, so appending a second root would throw.
                 Doc.RemoveAll();
             }
-            XmlNode newChild = Doc.CreateElement(NodeName);
-            Doc.AppendChild(newChild);
+            Doc.AppendChild(Doc.CreateElement(NodeName));
             return Doc.FirstChild;
         }
 
